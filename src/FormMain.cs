@@ -553,6 +553,8 @@ namespace S_plane
 #region Resize  
         private void FormMain_Resize(object sender, EventArgs e)
         {
+            // Auto-scaling in InitializeComponent resizes the form before the system exists.
+            if (system == null) return;
             // X data is pushed again after a size change so the plots can map it to their new
             // pixel extent.
             frequencyPlot1.SetXData(system.GetFreqX());
