@@ -33,36 +33,43 @@ namespace S_plane
         }
 
         /// <summary>
-        /// A plain mark for the trash tool: a filled square in the plane's delete colour.
+        /// A plain mark for the trash tool: a filled square.
         /// </summary>
         public static Cursor DeleteCursor(int size)
         {
-            return MakeCursor(size, (g, pen, s) => g.FillRectangle(Brushes.DarkRed, s / 4, s / 4, s / 2, s / 2));
+            return MakeCursor(size, (g, pen, s) => g.FillRectangle(Brushes.Black, s / 4, s / 4, s / 2, s / 2));
         }
 
+        /// <summary>
+        /// The mark is drawn size pixels wide in the middle of an image whose side is rounded up to
+        /// a multiple of 8: Mono garbles cursor images of other widths.
+        /// </summary>
         static Cursor MakeCursor(int size, Action<Graphics, Pen, int> draw)
         {
-            using (Bitmap bitmap = new Bitmap(size, size, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
+            int side = (size + 7) / 8 * 8;
+            using (Bitmap bitmap = new Bitmap(side, side, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
             {
                 using (Graphics g = Graphics.FromImage(bitmap))
                 using (Pen pen = new Pen(Color.Black, 2))
                 {
                     g.Clear(Color.Transparent);
+                    g.TranslateTransform((side - size) / 2, (side - size) / 2);
                     draw(g, pen, size);
                 }
-                return new Cursor(new MemoryStream(CursorFileBytes(bitmap, size / 2, size / 2)));
+                return new Cursor(new MemoryStream(CursorFileBytes(bitmap, side / 2, side / 2)));
             }
         }
 
         /// <summary>
         /// Writes a one-image .cur file: the file header, one directory entry holding the hot spot,
-        /// and a 32-bit bitmap followed by its AND mask, both stored bottom row first.
+        /// and a monochrome bitmap (two-colour table, XOR mask, AND mask), bottom row first.
+        /// Drawn pixels are black; a set AND bit leaves the screen showing through.
         /// </summary>
         static byte[] CursorFileBytes(Bitmap bitmap, int hotX, int hotY)
         {
             int w = bitmap.Width, h = bitmap.Height;
-            int maskStride = ((w + 31) / 32) * 4;
-            int imageBytes = 40 + w * h * 4 + maskStride * h;
+            int stride = ((w + 31) / 32) * 4;
+            int imageBytes = 40 + 8 + 2 * stride * h;
 
             MemoryStream stream = new MemoryStream();
             BinaryWriter writer = new BinaryWriter(stream);
@@ -71,7 +78,7 @@ namespace S_plane
             writer.Write((short)1);          // image count
             writer.Write((byte)w);
             writer.Write((byte)h);
-            writer.Write((byte)0);           // colour count
+            writer.Write((byte)2);           // colour count
             writer.Write((byte)0);           // reserved
             writer.Write((short)hotX);
             writer.Write((short)hotY);
@@ -80,32 +87,26 @@ namespace S_plane
 
             writer.Write(40);                // BITMAPINFOHEADER size
             writer.Write(w);
-            writer.Write(h * 2);             // colour bitmap and mask together
+            writer.Write(h * 2);             // XOR and AND masks together
             writer.Write((short)1);          // planes
-            writer.Write((short)32);         // bits per pixel
+            writer.Write((short)1);          // bits per pixel
             writer.Write(0);                 // no compression
-            writer.Write(w * h * 4 + maskStride * h);
+            writer.Write(2 * stride * h);
             writer.Write(0);
             writer.Write(0);
+            writer.Write(2);                 // colours used
             writer.Write(0);
-            writer.Write(0);
+            writer.Write(0x000000);          // colour 0: black
+            writer.Write(0xFFFFFF);          // colour 1: white
 
-            byte[] mask = new byte[maskStride * h];
-            for (int y = h - 1; y >= 0; y--)
-            {
+            byte[] xor = new byte[stride * h];
+            byte[] and = new byte[stride * h];
+            for (int y = 0; y < h; y++)
                 for (int x = 0; x < w; x++)
-                {
-                    Color c = bitmap.GetPixel(x, y);
-                    writer.Write(c.B);
-                    writer.Write(c.G);
-                    writer.Write(c.R);
-                    writer.Write(c.A);
-                    // A set mask bit leaves the screen showing through.
-                    if (c.A < 128)
-                        mask[(h - 1 - y) * maskStride + x / 8] |= (byte)(0x80 >> (x % 8));
-                }
-            }
-            writer.Write(mask);
+                    if (bitmap.GetPixel(x, y).A < 128)
+                        and[(h - 1 - y) * stride + x / 8] |= (byte)(0x80 >> (x % 8));
+            writer.Write(xor);
+            writer.Write(and);
             return stream.ToArray();
         }
     }
