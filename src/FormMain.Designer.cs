@@ -131,6 +131,7 @@ namespace S_plane
             this.panelButton.Name = "panelButton";
             this.panelButton.Size = new System.Drawing.Size(40, 368);
             this.panelButton.TabIndex = 1;
+            this.panelButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MouseDownNotInSPlane);
             // 
             // buttonTrash
             // 
@@ -223,6 +224,7 @@ namespace S_plane
             this.frequencyPlot1.Size = new System.Drawing.Size(645, 184);
             this.frequencyPlot1.TabIndex = 0;
             this.frequencyPlot1.Text = "frequencyPlot1";
+            this.frequencyPlot1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MouseDownNotInSPlane);
             // 
             // timePlot1
             // 
@@ -233,6 +235,7 @@ namespace S_plane
             this.timePlot1.Size = new System.Drawing.Size(645, 184);
             this.timePlot1.TabIndex = 1;
             this.timePlot1.Text = "timePlot1";
+            this.timePlot1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MouseDownNotInSPlane);
             // 
             // FormMain
             // 

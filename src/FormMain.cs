@@ -136,11 +136,27 @@ namespace S_plane
             panelSPlane.Refresh();
         }
 
+        public override void Refresh()
+        {
+            base.Refresh();
+            // Mono's Invalidate(true) reaches only the form's direct children, not the plane and
+            // the plots inside splitContainer1.
+            UpdateGraphs();
+        }
+
 
 #region File
         private void newToolStripMenuItem_Click(object sender, EventArgs e)
         {
             system.Clear();
+            // No item is left to highlight, drag or delete.
+            mode = ModeEnum.Normal;
+            Cursor = System.Windows.Forms.Cursors.Arrow;
+            // Step mode keeps its origin pole at index 0.
+            if (plotOptions.TimeType == PlotOptions.enumTimeType.Step)
+                system.AddPoleAtOriginAtIndex0();
+            Calculate();
+            Refresh();
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
