@@ -727,9 +727,9 @@ namespace S_plane
                     // function.
                     int ctimeY = timeX.Length;
                     int crem = rem.Length;
-                    // At t = 0 the response is 1 only when the remainder has full length n;
-                    // otherwise it is 0.
-                    timeY[0] = (crem == n ? 1 : 0);
+                    // At t = 0 the response is the remainder's leading coefficient when the
+                    // remainder has full length n; otherwise it is 0.
+                    timeY[0] = (crem == n ? rem[0] : 0);
 
                     double[] vec = new double[n];
                     double[] vec2 = new double[n];
