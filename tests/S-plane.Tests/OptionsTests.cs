@@ -99,7 +99,12 @@ namespace S_plane.Tests
         [Fact]
         public void SteadyStateSinusoidAtOmegaOne()
         {
-            Choose("radioButtonSSS");
+            form.SetOptions(new PlotOptions { Omega = 2 });
+            FormOptions options = Options("radioButtonSSS");
+            NumericUpDown omega = Ui.Get<NumericUpDown>(options, "numericUpDownOmega");
+            Assert.Equal(2, omega.Value);
+            omega.Value = 1;
+            Ui.Get<Button>(options, "buttonOK").PerformClick();
 
             EachTime(t => Math.Cos(t - Math.PI / 4) / Math.Sqrt(2));
         }

@@ -22,7 +22,8 @@ namespace S_plane.Tests
             Assert.Equal(20, freqY[0], 0);
             // h(t) = 1 - 4 e^-t sin t
             Assert.Equal(1, timeY[0], 2);
-            Assert.Equal(1 - 4 * System.Math.Exp(-1) * System.Math.Sin(1), timeY[20], 2);
+            double t = system.GetTimeX()[20];
+            Assert.Equal(1 - 4 * System.Math.Exp(-t) * System.Math.Sin(t), timeY[20], 2);
         }
     }
 }
