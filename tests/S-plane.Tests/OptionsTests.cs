@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Numerics;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -68,8 +67,7 @@ namespace S_plane.Tests
             using (Graphics g = Graphics.FromImage(bitmap))
             {
                 g.Clear(Color.White);
-                typeof(Control).GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(plane, new object[] { new PaintEventArgs(g, plane.ClientRectangle) });
+                Ui.Raise(plane, "OnPaint", new PaintEventArgs(g, plane.ClientRectangle));
                 float x = (float)((s.Real + 2) / 4 * plane.Width), y = (float)((-s.Imaginary + 2) / 4 * plane.Height);
                 return bitmap.GetPixel((int)x + 6, (int)y + 6).R < 100;
             }

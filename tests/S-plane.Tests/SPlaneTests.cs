@@ -23,7 +23,7 @@ namespace S_plane.Tests
 
         double[] FreqY()
         {
-            return (double[])Ui.Get<double[]>(Ui.Get<FrequencyPlot>(form, "frequencyPlot1"), "freqResponseDataY").Clone();
+            return Ui.Get<double[]>(Ui.Get<FrequencyPlot>(form, "frequencyPlot1"), "freqResponseDataY").ToArray();
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace S_plane.Tests
                 views[i].Paint += (s, e) => paints[k]++;
             }
             double[] freqBefore = FreqY();
-            double[] timeBefore = (double[])System.GetTimeY().Clone();
+            double[] timeBefore = System.GetTimeY().ToArray();
 
             change();
 

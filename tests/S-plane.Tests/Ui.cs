@@ -48,7 +48,7 @@ namespace S_plane.Tests
             return Get<Control>(form, "panelSPlane");
         }
 
-        static void Raise(Control c, string on, EventArgs e)
+        public static void Raise(Control c, string on, EventArgs e)
         {
             typeof(Control).GetMethod(on, Any).Invoke(c, new object[] { e });
         }
