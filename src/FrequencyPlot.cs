@@ -136,13 +136,15 @@ namespace S_plane
 
             //#2: Horizontal grid lines.
             for (int i = 0; i < horizdbGrid.Length; i++)
-                pHorizdBGrid[i] = Remap(horizdbGrid[i], horizdBLimits[0], horizdBLimits[1], plot_pix_y_min, plot_pix_y_max);
+                pHorizdBGrid[i] = Remap(horizdbGrid[i], horizdBLimits[0], horizdBLimits[1], plot_pix_y_max, plot_pix_y_min);
 
             //#3: Horizontal grid lines.
             for (int i = 0; i < horizPhaseGrid.Length; i++)
                 pHorizPhaseGrid[i] = Remap(horizPhaseGrid[i], horizPhaseLimits[0], horizPhaseLimits[1], plot_pix_y_min, plot_pix_y_max);
             if (freqResponseDataY != null)
                 SetYData(freqResponseDataY);
+            if (freqResponseDataX != null)
+                SetXData(freqResponseDataX);
         }
 
         //Define the actual painting methods
@@ -217,9 +219,8 @@ namespace S_plane
         {
             this.freqResponseDataX = freqResponseDataX;
             int points = freqResponseDataX.Length;
-            // The buffer is made only on the first call, so later arrays longer than the first
-            // would overrun it.
-            if (pixelData == null)
+            // The buffer is made anew whenever the number of samples changes.
+            if (pixelData == null || pixelData.Length != points)
                 pixelData = new PointF[points];
             int max_x = Width - 1;
             // SetOptions must come first; this reads plotOptions without a null check.
@@ -239,7 +240,7 @@ namespace S_plane
         {
             this.freqResponseDataY = freqResponseDataY;
             int points = freqResponseDataY.Length;
-            if (pixelData == null)
+            if (pixelData == null || pixelData.Length != points)
                 pixelData = new System.Drawing.PointF[points];
             int max_y = Height - 1;
             // Y values are read in the units of the chosen axis: plain magnitude, decibels, or

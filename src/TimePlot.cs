@@ -137,9 +137,11 @@ namespace S_plane
             PointF POUT_LabelP10 = new PointF(x3s, y2s);
             PointF POUT_LabelP11 = new PointF(x3s, y0s);
             pixelImpulseData = new PointF[] { PIN_LabelP00, PIN_LabelP01, PIN_LabelP02, PIN_LabelP10, PIN_LabelP11, POUT_LabelP10, POUT_LabelP11 };
-            // Y pixels are tied to Height, so stored data is remapped after a size change.
+            // Pixels are tied to Width and Height, so stored data is remapped after a size change.
             if (timeResponseDataY != null)
                 SetYData(timeResponseDataY, timeResponseImpulsesY);
+            if (timeResponseDataX != null)
+                SetXData(timeResponseDataX);
         }
 
         public void SetOptions(PlotOptions plotOptions)
@@ -151,8 +153,8 @@ namespace S_plane
             //-Calculate pixel lines for each data point--
             this.timeResponseDataX = timeResponseDataX;
             int points = timeResponseDataX.Length;
-            //allocate
-            if (pixelData == null)
+            //allocate, anew whenever the number of samples changes
+            if (pixelData == null || pixelData.Length != points)
                 pixelData = new System.Drawing.PointF[points];
             float plot_pix_x_max = (float)(Width-1);
             for (int i = 0; i < points; i++)
@@ -164,7 +166,7 @@ namespace S_plane
             this.timeResponseDataY = timeResponseDataY;
             this.timeResponseImpulsesY = timeResponseImpulsesY;
             int points = timeResponseDataY.Length;
-            if (pixelData == null)
+            if (pixelData == null || pixelData.Length != points)
                 pixelData = new System.Drawing.PointF[points];
             float plot_pix_y_max = (float)(Height-1);
             for (int i = 0; i < points; i++)
