@@ -218,10 +218,10 @@ namespace S_plane
             // The highlight pen shows the pending action: dark red for delete, a thinner blue
             // while dragging, and thick blue for hover.
             if (mode == ModeEnum.DeleteZeroHighlight || mode == ModeEnum.DeletePoleHighlight)
-                zHiPen = new Pen(Color.DarkRed, 5);
+                zHiPen.Color = Color.DarkRed;
 
             if (mode == ModeEnum.MoveZero || mode == ModeEnum.MovePole)
-                zHiPen = new Pen(Color.Blue, 3);
+                zHiPen.Width = 3;
 
 
             PointF P;
@@ -278,6 +278,10 @@ namespace S_plane
                 g.DrawLine(zHiPen, X1, Y1, X3, Y2);
                 g.DrawLine(zHiPen, X1, Y2, X3, Y1);
             }
+            redPen.Dispose();
+            redPen1.Dispose();
+            zPen.Dispose();
+            zHiPen.Dispose();
         }
 
 
@@ -645,13 +649,13 @@ namespace S_plane
         float Remap(float from, float fromMin, float fromMax, float ToMin, float ToMax)
         {
             float to;
-            to = (from - fromMin) / (fromMax - fromMin) * (ToMax - ToMin) - ToMin;
+            to = (from - fromMin) / (fromMax - fromMin) * (ToMax - ToMin) + ToMin;
             return to;
         }
         float RemapLog(float from, int fromMinExp, int fromMaxExp, float ToMin, float ToMax)
         {
             float to;
-            to = ((float)Math.Log10(from) - fromMinExp) / (fromMaxExp - fromMinExp) * (ToMax - ToMin) - ToMin;
+            to = ((float)Math.Log10(from) - fromMinExp) / (fromMaxExp - fromMinExp) * (ToMax - ToMin) + ToMin;
             return to;
         }           
     }

@@ -155,7 +155,8 @@ namespace S_plane
             CurrentGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
             //Draw axes and units
-            CurrentGraphics.DrawString("Frequency", new Font("Arial", 12), Brushes.Black, new PointF(10, 10));
+            using (Font font = new Font("Arial", 12))
+                CurrentGraphics.DrawString("Frequency", font, Brushes.Black, new PointF(10, 10));
 
             int max_x = Width - 1;
             int max_y = Height - 1;
@@ -202,6 +203,8 @@ namespace S_plane
                 // the first paint.
                 CurrentGraphics.DrawLines(dataPen, pixelData);
             }
+            gridPen.Dispose();
+            dataPen.Dispose();
         }
 
         protected override void OnResize(System.EventArgs e)

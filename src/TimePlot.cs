@@ -64,10 +64,9 @@ namespace S_plane
 
         private bool showImpulse = true;
         /// <summary>
-        /// This auto-property has its own storage, so setting it does not reach the showImpulse
-        /// field that OnPaint reads.
+        /// Reads and sets the showImpulse field that OnPaint reads.
         /// </summary>
-        public bool ShowImpulse { get; set; }
+        public bool ShowImpulse { get { return showImpulse; } set { showImpulse = value; } }
 
         System.Drawing.PointF[] pixelData = null;
         System.Drawing.PointF[] pixelImpulseData = null;
@@ -186,7 +185,8 @@ namespace S_plane
             CurrentGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
             //Draw axes and units
-            CurrentGraphics.DrawString("Time", new Font("Arial", 12), Brushes.Black, new PointF(10, 10));
+            using (Font font = new Font("Arial", 12))
+                CurrentGraphics.DrawString("Time", font, Brushes.Black, new PointF(10, 10));
 
             int max_x = Width - 1;
             int max_y = Height - 1;
@@ -214,6 +214,10 @@ namespace S_plane
             dataImpulsePen.LineJoin = LineJoin.MiterClipped;
             if (showImpulse)
                 CurrentGraphics.DrawLines(dataImpulsePen, pixelImpulseData);
+            gridPen.Dispose();
+            zeroPen.Dispose();
+            dataPen.Dispose();
+            dataImpulsePen.Dispose();
         }
 
         protected override void OnResize(System.EventArgs e)
