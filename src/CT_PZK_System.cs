@@ -202,14 +202,14 @@ namespace S_plane
         {
             isDirtyFreqY = true;
             isDirtyTimeY = true;
-            double temp = zeros[i].Imaginary;
+            double imaginary = zeros[i].Imaginary;
             zeros.RemoveAt(i);
             // A negative imaginary part means the conjugate sat just before index i, which now
             // holds the next item, so the conjugate is removed at i - 1.
-            if (temp < 0) zeros.RemoveAt(i - 1);
+            if (imaginary < 0) zeros.RemoveAt(i - 1);
             // A positive imaginary part means the conjugate sat at i + 1, which has slid down to i
             // after the first removal.
-            if (temp > 0) zeros.RemoveAt(i);
+            if (imaginary > 0) zeros.RemoveAt(i);
         }
 
         /// <summary>
@@ -222,10 +222,10 @@ namespace S_plane
         {
             isDirtyFreqY = true;
             isDirtyTimeY = true;
-            double temp = poles[i].Imaginary;
+            double imaginary = poles[i].Imaginary;
             poles.RemoveAt(i);
-            if (temp < 0) poles.RemoveAt(i - 1);
-            if (temp > 0) poles.RemoveAt(i);
+            if (imaginary < 0) poles.RemoveAt(i - 1);
+            if (imaginary > 0) poles.RemoveAt(i);
             UpdateInternalMemoryAllocation();
         }
 
@@ -680,10 +680,10 @@ namespace S_plane
                     // Two Taylor terms are added per pass, each being the previous term times A
                     // divided by the next factorial index, so _term0 = A^k/k! and _term1 =
                     // A^(k+1)/(k+1)!.
-                    int _factor = 2;
+                    int factor = 2;
                     while (true)
                     {
-                        // _term0 = 1/_factor * _term1 * _A;
+                        // _term0 = 1/factor * _term1 * _A;
                         for (int i = 0; i <= n; i++)
                         {
                             for (int k = 0; k <= n; k++)
@@ -691,15 +691,15 @@ namespace S_plane
                                 sum = 0;
                                 for (j = 0; j <= n; j++)
                                     sum += _term1[i, j] * _A[j, k];
-                                sum /= _factor;
+                                sum /= factor;
                                 _term0[i, k] = sum;
                                 _a[i, k] += (sum);
                             }
                         }
 
-                        _factor++;
+                        factor++;
 
-                        // _term1 = 1/_factor * _term0 * _A;
+                        // _term1 = 1/factor * _term0 * _A;
                         for (int i = 0; i <= n; i++)
                         {
                             for (int k = 0; k <= n; k++)
@@ -707,13 +707,13 @@ namespace S_plane
                                 sum = 0;
                                 for (j = 0; j <= n; j++)
                                     sum += _term0[i, j] * _A[j, k];
-                                sum /= _factor;
+                                sum /= factor;
                                 _term1[i, k] = sum;
                                 _a[i, k] += (sum);
                             }
                         }
 
-                        _factor++;
+                        factor++;
 
                         // if _term0 closes to _term1, don't need to do any more calculations
                         bool converged = true;

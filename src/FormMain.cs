@@ -191,8 +191,8 @@ namespace S_plane
 
             int PWIDTH = panelSPlane.Size.Width;
             int PHEIGHT = panelSPlane.Size.Height;
-            Pen redPen = new Pen(Color.Gray, 3);
-            Pen redPen1 = new Pen(Color.DarkGray, 2);
+            Pen axisPen = new Pen(Color.Gray, 3);
+            Pen gridPen = new Pen(Color.DarkGray, 2);
             float PWIDTHP4 = PWIDTH / 4f;
             float PHEIGHTP4 = PHEIGHT / 4f;
             
@@ -205,12 +205,12 @@ namespace S_plane
 
             // The thin lines sit at plus or minus 1 and the thick lines are the real and imaginary
             // axes, matching the -2 to +2 span used by Complex2Pixel.
-            g.DrawLine(redPen1, X1, 0, X1, PHEIGHT);
-            g.DrawLine(redPen1, X3, 0, X3, PHEIGHT);
-            g.DrawLine(redPen1, 0, Y1, PWIDTH, Y1);
-            g.DrawLine(redPen1, 0, Y3, PWIDTH, Y3);
-            g.DrawLine(redPen, X2, 0, X2, PHEIGHT);
-            g.DrawLine(redPen, 0, Y2, PWIDTH, Y2);
+            g.DrawLine(gridPen, X1, 0, X1, PHEIGHT);
+            g.DrawLine(gridPen, X3, 0, X3, PHEIGHT);
+            g.DrawLine(gridPen, 0, Y1, PWIDTH, Y1);
+            g.DrawLine(gridPen, 0, Y3, PWIDTH, Y3);
+            g.DrawLine(axisPen, X2, 0, X2, PHEIGHT);
+            g.DrawLine(axisPen, 0, Y2, PWIDTH, Y2);
 
             Pen zPen = new Pen(Color.Black, 3);
             Pen zHiPen = new Pen(Color.Blue, 5);
@@ -278,8 +278,8 @@ namespace S_plane
                 g.DrawLine(zHiPen, X1, Y1, X3, Y2);
                 g.DrawLine(zHiPen, X1, Y2, X3, Y1);
             }
-            redPen.Dispose();
-            redPen1.Dispose();
+            axisPen.Dispose();
+            gridPen.Dispose();
             zPen.Dispose();
             zHiPen.Dispose();
         }

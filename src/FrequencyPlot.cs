@@ -84,12 +84,8 @@ namespace S_plane
 
         //#4: Horizontal grid lines, dB magnitude options:
         static float[] horizdBLimits = new float[] { -40F, 20F };
-        static float[] horizdbGrid = new float[] { -20, 0 };
-        /// <summary>
-        /// Sized from the limits array, which has the same length (two) as the grid array, so the
-        /// loop that fills it stays in range.
-        /// </summary>
-        float[] pHorizdBGrid = new float[horizdBLimits.Length];
+        static float[] horizdBGrid = new float[] { -20, 0 };
+        float[] pHorizdBGrid = new float[horizdBGrid.Length];
 
         //#5: Horizontal grid lines, phase options:
         static float[] horizPhaseLimits = new float[] { (float)-Math.PI, (float)Math.PI };
@@ -135,8 +131,8 @@ namespace S_plane
                 pHorizLinGrid[i] = Remap(horizLinGrid[i], horizLinLimits[0], horizLinLimits[1], plot_pix_y_min, plot_pix_y_max);
 
             //#2: Horizontal grid lines.
-            for (int i = 0; i < horizdbGrid.Length; i++)
-                pHorizdBGrid[i] = Remap(horizdbGrid[i], horizdBLimits[0], horizdBLimits[1], plot_pix_y_max, plot_pix_y_min);
+            for (int i = 0; i < horizdBGrid.Length; i++)
+                pHorizdBGrid[i] = Remap(horizdBGrid[i], horizdBLimits[0], horizdBLimits[1], plot_pix_y_max, plot_pix_y_min);
 
             //#3: Horizontal grid lines.
             for (int i = 0; i < horizPhaseGrid.Length; i++)
