@@ -693,7 +693,7 @@ namespace S_plane
                                     sum += _term1[i, j] * _A[j, k];
                                 sum /= factor;
                                 _term0[i, k] = sum;
-                                _a[i, k] += (sum);
+                                _a[i, k] += sum;
                             }
                         }
 
@@ -709,7 +709,7 @@ namespace S_plane
                                     sum += _term0[i, j] * _A[j, k];
                                 sum /= factor;
                                 _term1[i, k] = sum;
-                                _a[i, k] += (sum);
+                                _a[i, k] += sum;
                             }
                         }
 
@@ -879,7 +879,7 @@ namespace S_plane
                 {
                     rem = new double[0];
                     double d = den[0];
-                    return new double[2] { num[0] / d, num[1] / d }; ;
+                    return new double[2] { num[0] / d, num[1] / d };
                 }
                 if (cd == 2)
                 {

@@ -112,8 +112,8 @@ namespace S_plane
 
         public void RescaleGrid()
         {
-            float plot_pix_x_min = (float)0;
-            float plot_pix_x_max = (float)Width;
+            float plot_pix_x_min = 0;
+            float plot_pix_x_max = Width;
 
             //#1: Linear Vert Grid Lines
             for (int i = 0; i < vertLinGrid.Length; i++)
@@ -124,7 +124,7 @@ namespace S_plane
                 pVertLogGrid[i] = RemapLog(vertLogGrid[i], vertLogLimits[0], vertLogLimits[1], plot_pix_x_min, plot_pix_x_max);
 
             float plot_pix_y_min = 0;
-            float plot_pix_y_max = (float)Height;
+            float plot_pix_y_max = Height;
 
             //#1: Horizontal grid lines
             for (int i = 0; i < horizLinGrid.Length; i++)
@@ -168,26 +168,25 @@ namespace S_plane
             // the grids.
             if (plotOptions == null)
                 plotOptions = new PlotOptions();
-            float p;
             switch (plotOptions.FreqVertAxis)
             {
                 case PlotOptions.enumFreqVertAxis.MagLinear:
-                    foreach (float x in pHorizLinGrid) { p = x; CurrentGraphics.DrawLine(gridPen, 0, p, max_x, p); }
+                    foreach (float p in pHorizLinGrid) CurrentGraphics.DrawLine(gridPen, 0, p, max_x, p);
                     break;
                 case PlotOptions.enumFreqVertAxis.MagLog:
-                    foreach (float x in pHorizdBGrid) { p = x; CurrentGraphics.DrawLine(gridPen, 0, p, max_x, p); }
+                    foreach (float p in pHorizdBGrid) CurrentGraphics.DrawLine(gridPen, 0, p, max_x, p);
                     break;
                 case PlotOptions.enumFreqVertAxis.Phase:
-                    foreach (float x in pHorizPhaseGrid) { p = x; CurrentGraphics.DrawLine(gridPen, 0, p, max_x, p); }
+                    foreach (float p in pHorizPhaseGrid) CurrentGraphics.DrawLine(gridPen, 0, p, max_x, p);
                     break;
             }
             switch (plotOptions.FreqHorizAxis)
             {
                 case PlotOptions.enumFreqHorizAxis.Linear:
-                    foreach (float x in pVertLinGrid) { p = x; CurrentGraphics.DrawLine(gridPen, p, 0, p, max_y); }
+                    foreach (float p in pVertLinGrid) CurrentGraphics.DrawLine(gridPen, p, 0, p, max_y);
                     break;
                 case PlotOptions.enumFreqHorizAxis.Log:
-                    foreach (float x in pVertLogGrid) { p = x; CurrentGraphics.DrawLine(gridPen, p, 0, p, max_y); }
+                    foreach (float p in pVertLogGrid) CurrentGraphics.DrawLine(gridPen, p, 0, p, max_y);
                     break;
             }
 

@@ -105,16 +105,16 @@ namespace S_plane
         //--Calculate pixel lines for each grid line--
         public void RescaleGrid()
         {
-            float plot_pix_x_min = (float)pix_x_min;
+            float plot_pix_x_min = pix_x_min;
             // The grid spans to Width while data spans to Width-1, so a point at 10 lands one
             // pixel left of the last grid slot.
-            float plot_pix_x_max = (float)Width;
+            float plot_pix_x_max = Width;
             //Standard Grid: Horizonal Lines
             for (int i = 0; i < horizGrid.Length; i++)
                 pHorizGrid[i] = Remap(horizGrid[i], horizLimits[0], horizLimits[1], plot_pix_x_min, plot_pix_x_max);
 
-            float plot_pix_y_min = (float)0;
-            float plot_pix_y_max = (float)Height;
+            float plot_pix_y_min = 0;
+            float plot_pix_y_max = Height;
             //Standard Grid: Vertical Lines
             for (int i = 0; i < vertGrid.Length; i++)
                 pVertGrid[i] = Remap(vertGrid[i], vertLimits[0], vertLimits[1], plot_pix_y_min, plot_pix_y_max);
@@ -128,14 +128,9 @@ namespace S_plane
             float x1s = 2.5f, x2s = 5f, x3s = 7.5f, x4s = 10f;
             float y1s = 20f, y2s = 22f, y3s = 25f;
             float y0s = pix_y_zero;
-            PointF PIN_LabelP00 = new PointF(x1s, y0s);
-            PointF PIN_LabelP01 = new PointF(x1s, y2s);
-            PointF PIN_LabelP02 = new PointF(0f, y3s);
-            PointF PIN_LabelP10 = new PointF(x2s, y1s);
-            PointF PIN_LabelP11 = new PointF(x4s, y3s);
-            PointF POUT_LabelP10 = new PointF(x3s, y2s);
-            PointF POUT_LabelP11 = new PointF(x3s, y0s);
-            pixelImpulseData = new PointF[] { PIN_LabelP00, PIN_LabelP01, PIN_LabelP02, PIN_LabelP10, PIN_LabelP11, POUT_LabelP10, POUT_LabelP11 };
+            pixelImpulseData = new PointF[] {
+                new PointF(x1s, y0s), new PointF(x1s, y2s), new PointF(0f, y3s), new PointF(x2s, y1s),
+                new PointF(x4s, y3s), new PointF(x3s, y2s), new PointF(x3s, y0s) };
             // Pixels are tied to Width and Height, so stored data is remapped after a size change.
             if (timeResponseDataY != null)
                 SetYData(timeResponseDataY, timeResponseImpulsesY);
@@ -155,7 +150,7 @@ namespace S_plane
             //allocate, anew whenever the number of samples changes
             if (pixelData == null || pixelData.Length != points)
                 pixelData = new System.Drawing.PointF[points];
-            float plot_pix_x_max = (float)(Width-1);
+            float plot_pix_x_max = Width - 1;
             for (int i = 0; i < points; i++)
                 pixelData[i].X = Remap((float)timeResponseDataX[i], horizLimits[0], horizLimits[1], pix_x_min, plot_pix_x_max);
         }
@@ -167,7 +162,7 @@ namespace S_plane
             int points = timeResponseDataY.Length;
             if (pixelData == null || pixelData.Length != points)
                 pixelData = new System.Drawing.PointF[points];
-            float plot_pix_y_max = (float)(Height-1);
+            float plot_pix_y_max = Height - 1;
             for (int i = 0; i < points; i++)
                 pixelData[i].Y = Remap(timeResponseDataY[i], vertLimits[0], vertLimits[1], plot_pix_y_max, 0);
 
@@ -198,9 +193,8 @@ namespace S_plane
             //Draw Standard Grid: Horizonal and Vertical Lines
             System.Drawing.Pen gridPen = new Pen(Color.DarkGray, 2);
             System.Drawing.Pen zeroPen = new Pen(Color.Gray, 3);
-            float p;
-            foreach (float x in pHorizGrid) { p = x; CurrentGraphics.DrawLine(gridPen, p, 0, p, max_y); }
-            foreach (float x in pVertGrid) { p = x; CurrentGraphics.DrawLine(gridPen, pix_x_min, p, max_x, p); }
+            foreach (float p in pHorizGrid) CurrentGraphics.DrawLine(gridPen, p, 0, p, max_y);
+            foreach (float p in pVertGrid) CurrentGraphics.DrawLine(gridPen, pix_x_min, p, max_x, p);
             // The zero line starts at pix_x_min like the data, not at the left edge.
             CurrentGraphics.DrawLine(zeroPen, pix_x_min, pVertZeroGrid, max_x, pVertZeroGrid);
 
