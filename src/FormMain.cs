@@ -229,12 +229,10 @@ namespace S_plane
 
             int n;
 
-            Complex a;
             Complex[] zL = system.ZeroLocations();
             for (n = 0; n < zL.Length; n++)
             {
-                a = zL[n];
-                P = Complex2Pixel(a);                 
+                P = Complex2Pixel(zL[n]);
                 g.DrawEllipse(zPen, P.X - PZSIZE2, P.Y - PZSIZE2, PZSIZE, PZSIZE);
             }
 
@@ -248,18 +246,13 @@ namespace S_plane
 
             //for step response plots the pole at the origin is kept at index 0
             //will hide it
-            int ownPLIndex = 0;
-            
-            Complex b;            
             Complex[] pL = system.PoleLocations();
             for (n = 0; n < pL.Length; n++ )
             {
-                b = pL[n];                
-                // ownPLIndex equals n, so only the first pole is skipped, and only in Step mode.
-                if((ownPLIndex++ == 0) && (plotOptions.TimeType == PlotOptions.enumTimeType.Step))
+                if (n == 0 && plotOptions.TimeType == PlotOptions.enumTimeType.Step)
                     continue; // skip first one
                 
-                P = Complex2Pixel(b);
+                P = Complex2Pixel(pL[n]);
                 X1 = P.X - PZSIZE2;
                 X3 = P.X + PZSIZE2;
                 Y1 = P.Y - PZSIZE2;
@@ -384,23 +377,22 @@ namespace S_plane
             // is about 11 pixels horizontally.
             double appliedTol = 0.14;
             Complex C = ComplexCursorLocation();
-            int j;
            
             switch (mode)
             {
                 case ModeEnum.Normal:
                     // Zeros are tested before poles, so where a zero and a pole overlap the zero
                     // is highlighted.
-                    j = iMode = system.IsZero(C, appliedTol);
-                    if (j != -1)
+                    iMode = system.IsZero(C, appliedTol);
+                    if (iMode != -1)
                     {
                         mode = ModeEnum.HighlightZero;
                         Refresh();
                     }
                     else
                     {
-                        j = iMode = system.IsPole(C, appliedTol); ;
-                        if (j != -1)
+                        iMode = system.IsPole(C, appliedTol);
+                        if (iMode != -1)
                         {
                             mode = ModeEnum.HighlightPole;
                             Refresh();
@@ -410,22 +402,22 @@ namespace S_plane
                     break;
 
                 case ModeEnum.HighlightZero:
-                    j = iMode = system.IsZero(C,appliedTol);
+                    iMode = system.IsZero(C,appliedTol);
                     // While the cursor stays on the same kind of item, return early to avoid a
                     // repaint on every mouse move.
-                    if (j != -1) return;
-                        j = iMode = system.IsPole(C, appliedTol);
-                        if (j != -1) mode = ModeEnum.HighlightPole;
+                    if (iMode != -1) return;
+                        iMode = system.IsPole(C, appliedTol);
+                        if (iMode != -1) mode = ModeEnum.HighlightPole;
                         else mode = ModeEnum.Normal;
                         Refresh();
                         
                     break;
 
                 case ModeEnum.HighlightPole:
-                    j = iMode = system.IsPole(C, appliedTol);
-                    if (j != -1) return;
-                        j = iMode = system.IsZero(C, appliedTol);
-                        if (j != -1) mode = ModeEnum.HighlightZero;
+                    iMode = system.IsPole(C, appliedTol);
+                    if (iMode != -1) return;
+                        iMode = system.IsZero(C, appliedTol);
+                        if (iMode != -1) mode = ModeEnum.HighlightZero;
                         else mode = ModeEnum.Normal;
                         Refresh();
                     break;
@@ -449,16 +441,16 @@ namespace S_plane
                     break;
 
                 case ModeEnum.Delete:
-                    j = iMode = system.IsZero(C, appliedTol);
-                    if (j != -1)
+                    iMode = system.IsZero(C, appliedTol);
+                    if (iMode != -1)
                     {
                         mode = ModeEnum.DeleteZeroHighlight;
                         Refresh();
                     }
                     else
                     {
-                        j = iMode = system.IsPole(C, appliedTol);
-                        if (j != -1)
+                        iMode = system.IsPole(C, appliedTol);
+                        if (iMode != -1)
                         {
                             mode = ModeEnum.DeletePoleHighlight;
                             Refresh();
@@ -467,22 +459,22 @@ namespace S_plane
                     break;
 
                 case ModeEnum.DeleteZeroHighlight:
-                    j = iMode = system.IsZero(C, appliedTol);
-                    if (j != -1) return;
+                    iMode = system.IsZero(C, appliedTol);
+                    if (iMode != -1) return;
                         
-                    j = iMode = system.IsPole(C, appliedTol);
-                    if (j != -1) mode = ModeEnum.DeletePoleHighlight;
+                    iMode = system.IsPole(C, appliedTol);
+                    if (iMode != -1) mode = ModeEnum.DeletePoleHighlight;
                     else mode = ModeEnum.Delete;
                     Refresh();
 
                     break;
 
                 case ModeEnum.DeletePoleHighlight:
-                    j = iMode = system.IsPole(C, appliedTol);
-                    if (j != -1) return;
+                    iMode = system.IsPole(C, appliedTol);
+                    if (iMode != -1) return;
 
-                    j = iMode = system.IsZero(C, appliedTol);
-                    if (j != -1) mode = ModeEnum.DeleteZeroHighlight;
+                    iMode = system.IsZero(C, appliedTol);
+                    if (iMode != -1) mode = ModeEnum.DeleteZeroHighlight;
                     else mode = ModeEnum.Delete;
                     Refresh();
                     break;
@@ -526,14 +518,14 @@ namespace S_plane
         private Complex ComplexCursorLocation()
         {
             Point P = Control.MousePosition;
-            PointF CP = (PointF)(panelSPlane.PointToClient(P));
+            PointF CP = panelSPlane.PointToClient(P);
             float PWIDTHD2 = panelSPlane.Width / 2;
             float PHEIGHTD2 = panelSPlane.Height / 2;
 
             if (Math.Abs(CP.X - PWIDTHD2) < PTOL) CP.X = PWIDTHD2;
             if (Math.Abs(CP.Y - PHEIGHTD2) < PTOL) CP.Y = PHEIGHTD2;
             
-            return(Pixel2Complex(CP));
+            return Pixel2Complex(CP);
         }
 
         private PointF Complex2Pixel(Complex c)
@@ -551,9 +543,7 @@ namespace S_plane
             float xPixel = (float)(((c.Real + 2) / 4.0) * xMax + XSTART);
             float yPixel = (float)(((-c.Imaginary + 2) / 4.0) * yMax + YSTART);
 
-            PointF pixl = new PointF(xPixel, yPixel);
-
-            return (pixl);
+            return new PointF(xPixel, yPixel);
         }
 
         private Complex Pixel2Complex(PointF p)
@@ -566,7 +556,7 @@ namespace S_plane
             double ComplexX = (p.X / w) * 4.0 - 2.0;
             double ComplexY = (-(p.Y / h) * 4.0 + 2.0);
 
-            return (new Complex(ComplexX, ComplexY));
+            return new Complex(ComplexX, ComplexY);
         }
 #endregion
 
@@ -648,15 +638,11 @@ namespace S_plane
 
         float Remap(float from, float fromMin, float fromMax, float ToMin, float ToMax)
         {
-            float to;
-            to = (from - fromMin) / (fromMax - fromMin) * (ToMax - ToMin) + ToMin;
-            return to;
+            return (from - fromMin) / (fromMax - fromMin) * (ToMax - ToMin) + ToMin;
         }
         float RemapLog(float from, int fromMinExp, int fromMaxExp, float ToMin, float ToMax)
         {
-            float to;
-            to = ((float)Math.Log10(from) - fromMinExp) / (fromMaxExp - fromMinExp) * (ToMax - ToMin) + ToMin;
-            return to;
+            return ((float)Math.Log10(from) - fromMinExp) / (fromMaxExp - fromMinExp) * (ToMax - ToMin) + ToMin;
         }           
     }
 }
